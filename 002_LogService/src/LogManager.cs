@@ -60,7 +60,7 @@ namespace LogService
         };
 
         // Define a class level Boolean flag.
-        private static bool is_Log_obj_initialized = true;
+        private static bool is_Log_obj_initialized = false;
 
         // Define a object for synchronization.
         private static readonly object initLock = new object();
@@ -222,8 +222,8 @@ namespace LogService
         }
 
         /// <summary>
-        /// Only for the logger set up by log_init, which lives in Serilog's static Log.Logger;
-        /// elogger is left open.
+        /// Only for the logger set up by log_init, which lives in Serilog's static Log.Logger and
+        /// in elogger.
         /// </summary>
         public static void log_close()
         {
@@ -308,7 +308,7 @@ namespace LogService
         }
 
         /// <summary>
-        /// Sets Serilog's global Log.Logger. The file sink rolls every minute and keeps 7 files, so
+        /// Sets Serilog's global Log.Logger and elogger. The file sink rolls every minute and keeps 7 files, so
         /// only about the last seven minutes of files stay on disk.
         /// </summary>
         private static void log_init_imp(string log_level, string log_file_name)
@@ -332,7 +332,7 @@ namespace LogService
             // The roll time is inserted before the extension, between "_" and ".log".
             string str_log_file_path = log_folder + "\\" + log_file_name + "_.log";
             
-            Log.Logger = new LoggerConfiguration()
+            Log.Logger = elogger = new LoggerConfiguration()
             .MinimumLevel.ControlledBy(levelSwitch)
             .Enrich.WithExceptionDetails()
             .WriteTo.Console(
