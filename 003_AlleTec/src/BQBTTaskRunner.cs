@@ -1,11 +1,10 @@
 using BQCommonUtil;
-using LogManager;
+using LogService;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using Serilog.Core;
 using System.Runtime.CompilerServices;
 using Windows.Devices.Bluetooth;
-using Windows.Devices.Bluetooth.Advertisement;
 using Windows.Devices.Enumeration;
 
 namespace AlleTec

@@ -2,13 +2,8 @@ namespace AlleTec
 {
     using System;
     using Newtonsoft.Json.Linq;
-    using Windows.Media.Devices;
-    using Windows.Media.Audio;
     using Windows.Devices.Enumeration;
-    using Windows.Media.Capture;
-    using Windows.Media.Render;
-    using Windows.Storage;
-    using LogManager;
+    using LogService;
     using BQCommonUtil;
 
     class BQBTUnpairWork : WorkBase

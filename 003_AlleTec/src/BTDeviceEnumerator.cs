@@ -1,7 +1,7 @@
 using System;
 using System.Windows;
 using Windows.Devices.Enumeration;
-using LogManager;
+using LogService;
 using Serilog.Core;
 using Newtonsoft.Json.Linq;
 

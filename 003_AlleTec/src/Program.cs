@@ -183,8 +183,8 @@ namespace AlleTec
                     // The message name and the window title must match what the running instance's
                     // main window registers and uses as its title; otherwise the second launch
                     // exits without bringing the first forward.
-                    uint uMsg = RegisterWindowMessage("treVoloConnectAssistantShowUp");
-                    IntPtr hWnd = FindWindow(null, "treVoloConnectAssistantSetupForm");
+                    uint uMsg = RegisterWindowMessage("fenroLioShowUp");
+                    IntPtr hWnd = FindWindow(null, "fenroLioSetupForm");
                     if (hWnd != IntPtr.Zero)
                         PostMessage(hWnd, uMsg, IntPtr.Zero, IntPtr.Zero);
                 }

@@ -3,7 +3,7 @@ using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
-using LogManager;
+using LogService;
 namespace AlleTec
 {
 

@@ -71,7 +71,7 @@ namespace AlleTec
         private void _run_job(string name, bool is_ui_set = false)
         {
             // A new runner is made on each call and kept in _job_runner. Jobs started on
-            // work_thread also pass through here, so _job_runner.job_result belongs to whichever
+            // work_thread also pass through here, so _job_runner.ret_val belongs to whichever
             // job assigned the field last.
             _job_runner = new BQBTJobRunner();
             _job_runner.job_name = name;
@@ -622,7 +622,7 @@ namespace AlleTec
 
             // The menu and ModeForm update only on success. On failure, _play_mode and the stored
             // Play_Mode keep the requested value.
-            if (CommonUtility.is_ret_json_failed(_job_runner.job_result) == false)
+            if (CommonUtility.is_ret_json_failed(_job_runner.ret_val) == false)
             {
                 // This call reads the play mode from the system again, replacing the value set by
                 // the click handler.
@@ -662,11 +662,8 @@ namespace AlleTec
             // This runs on the click thread, so the menu must be opened on the UI thread.
             this.Invoke(new MethodInvoker(() =>
             {
-                // ShowContextMenu is non-public and reached by reflection so a left click opens
-                // the same menu as a right click. If the name is absent, mi is null and Invoke
-                // throws.
-                MethodInfo mi = typeof(NotifyIcon).GetMethod("ShowContextMenu", BindingFlags.Instance | BindingFlags.NonPublic);
-                mi.Invoke(this.notifyIcon_choice, null);
+                // A left click opens, at the pointer, the same menu as a right click.
+                this.notifyIcon_choice.ContextMenuStrip.Show(Cursor.Position);
             }));
         }
         private static void start_notifyIcon_choice_click_thread(object obj)

@@ -7,7 +7,6 @@ using System.Linq;
 using System.Windows.Forms;
 using BQCommonUtil;
 using LogService;
-using treVolo_Connect_Assistant;
 using System.Security.AccessControl;
 using System.Reflection;
 using System.Security.Policy;

@@ -247,7 +247,7 @@ namespace AlleTec
             }, 
         ]
     },
-    ^zh-Tw^:{
+    ^zh-TW^:{
         ^Support_Platform^:[
             {
                 ^index^: 1,
