@@ -275,20 +275,4 @@ namespace BQCommonUtil
         static public string str_batch_id = string.Empty;
         static private int _is_in_cn = -1;
     }
-
-    /// <summary>
-    /// Property forms of set_success, get_epoch_time, get_culture_code and get_system_model, as
-    /// callers use them (CommonUtility.success = j). They are extension members because C# gives
-    /// a property's accessors exactly those method names, which CommonUtility already holds.
-    /// </summary>
-    public static class CommonUtilityProperties
-    {
-        extension(CommonUtility)
-        {
-            public static JObject success { set { CommonUtility.set_success(value); } }
-            public static long epoch_time => CommonUtility.get_epoch_time();
-            public static string culture_code => CommonUtility.get_culture_code();
-            public static string system_model => CommonUtility.get_system_model();
-        }
-    }
 }

@@ -34,7 +34,7 @@ namespace AlleTec
             {
                 // An empty or null pattern unpairs every paired BLE device the filter returns.
                 BTDeviceEnumerator.unpair_ble_devices(_search_pattern);
-                CommonUtility.success = _ret_val;
+                CommonUtility.set_success(_ret_val);
             }
             catch (Exception ex)
             {

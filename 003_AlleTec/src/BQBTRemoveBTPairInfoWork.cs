@@ -46,7 +46,7 @@ namespace AlleTec
                 {
                     BTDeviceEnumerator.unpair_bt_devices(_search_pattern);
                 }
-                CommonUtility.success = _ret_val;
+                CommonUtility.set_success(_ret_val);
             }
             catch (Exception ex)
             {

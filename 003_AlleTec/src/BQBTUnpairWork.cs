@@ -41,7 +41,7 @@ namespace AlleTec
                 strError = $"Unpair [{device_name}] completed.";
                 eLogger.Information(strError);
 
-                CommonUtility.success = _ret_val;
+                CommonUtility.set_success(_ret_val);
 
                 //Windows 11 need to delay more time to complete the unpair process
                 if (CommonUtility.is_os_windows_11())

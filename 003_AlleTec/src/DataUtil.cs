@@ -82,11 +82,11 @@ namespace AlleTec
             // Every event shares these fields. uid is left out when no connected device can be
             // read.
             j_data["idsite"] = CommonUtility.is_in_cn() ? "3" : "6";
-            j_data["lang"] = CommonUtility.culture_code;
+            j_data["lang"] = CommonUtility.get_culture_code();
             j_data["e_c"] = "nb_driver";
             add_uid_data(j_data);
             j_data["dimension12"] = AppUtil.get_production_version();
-            j_data["dimension13"] = CommonUtility.system_model;
+            j_data["dimension13"] = CommonUtility.get_system_model();
             j_data["dimension14"] = "Windows";
             j_data["dimension15"] = SettingUtil.get_serial_num();
 

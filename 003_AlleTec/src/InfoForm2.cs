@@ -37,7 +37,7 @@ namespace AlleTec
             GUICommonUtility.round_control_corner(this, 20);
             GUICommonUtility.set_all_text_Box_like_as_label(this);
             GUICommonUtility.remove_all_rectangle_shape_selection_color(this);
-            _exclude_text_box_default_backcolor();
+            this.tbx_title.BackColor = GUICommonUtility.get_default_title_bar_color();
             _update_control();
             _create_support_platform_tab();
             _associate_ctrl_as_btn();
@@ -57,18 +57,6 @@ namespace AlleTec
             this.StartPosition = FormStartPosition.Manual;
             this.Location = new Point(area.X + (area.Width - this.Width) / 2, area.Y + (area.Height - this.Height) / 2);
             this.ShowInTaskbar = true;
-        }
-
-        /// <summary>
-        /// The row texts lie on the rows' shaded shapes, so they keep the row colour.
-        /// </summary>
-        private void _exclude_text_box_default_backcolor()
-        {
-            this.tbx_title.BackColor = GUICommonUtility.get_default_title_bar_color();
-            for (int i = 1; i <= 8; i++)
-            {
-                this.Controls[$"tbx_support_app_{i}"].BackColor = this.rect_support_app_1.BackColor;
-            }
         }
 
         private void _consturct_txt_dict()

@@ -654,7 +654,7 @@ namespace AlleTec
             // calling this, and a double click inside that window suppresses the menu. If
             // epoch_time counts milliseconds: a click at 0 and a double click stamped at 250 give
             // 400 - 250 = 150 at the check, so no menu is shown.
-            if (CommonUtility.epoch_time - _last_notify_double_click_time < 400)
+            if (CommonUtility.get_epoch_time() - _last_notify_double_click_time < 400)
             {
                 return;
             }
@@ -971,7 +971,7 @@ namespace AlleTec
         private void notifyIcon_choice_DoubleClick(object sender, EventArgs e)
         {
             // Read by any pending single-click thread to suppress its menu.
-            _last_notify_double_click_time = CommonUtility.epoch_time;
+            _last_notify_double_click_time = CommonUtility.get_epoch_time();
             handle_icon_open_operation();
         }
 
@@ -994,7 +994,7 @@ namespace AlleTec
                 return;
             }
 
-            _last_notify_double_click_time = CommonUtility.epoch_time;
+            _last_notify_double_click_time = CommonUtility.get_epoch_time();
             handle_icon_open_operation();
         }
     }

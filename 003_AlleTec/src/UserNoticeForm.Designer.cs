@@ -84,7 +84,6 @@ namespace AlleTec
             this.tbx_notice.Multiline = true;
             this.tbx_notice.Name = "tbx_notice";
             this.tbx_notice.ReadOnly = true;
-            this.tbx_notice.ScrollBars = System.Windows.Forms.ScrollBars.Vertical;
             this.tbx_notice.Size = new System.Drawing.Size(456, 236);
             this.tbx_notice.TabIndex = 2;
             this.tbx_notice.TabStop = false;

@@ -365,7 +365,7 @@ namespace AlleTec
             List<object> new_obj_list = new List<object>();
             Dictionary<string, object> obj_dict = get_object_dictionary();
             JObject support_config = SupportPlatformConfig.get_config();
-            var culture_code = CommonUtility.culture_code;
+            var culture_code = CommonUtility.get_culture_code();
             JObject corresponding_plat_list = null;
             // Only an exact match on the key counts, and the match is case-sensitive. Every other
             // culture, including "Default_0", "Default_1" and "Default_3" unless culture_code
