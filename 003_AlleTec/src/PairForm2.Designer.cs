@@ -256,7 +256,7 @@ namespace AlleTec {
             this.tbx_led_blinking.Location = new System.Drawing.Point(150, 470);
             this.tbx_led_blinking.Name = "tbx_led_blinking";
             this.tbx_led_blinking.ReadOnly = true;
-            this.tbx_led_blinking.Size = new System.Drawing.Size(900, 18);
+            this.tbx_led_blinking.Size = new System.Drawing.Size(900, 20);
             this.tbx_led_blinking.TabIndex = 30;
             this.tbx_led_blinking.TabStop = false;
             this.tbx_led_blinking.Text = "tbx_led_blinking";
@@ -272,7 +272,7 @@ namespace AlleTec {
             this.tbx_keep_pairing.Location = new System.Drawing.Point(150, 494);
             this.tbx_keep_pairing.Name = "tbx_keep_pairing";
             this.tbx_keep_pairing.ReadOnly = true;
-            this.tbx_keep_pairing.Size = new System.Drawing.Size(900, 18);
+            this.tbx_keep_pairing.Size = new System.Drawing.Size(900, 20);
             this.tbx_keep_pairing.TabIndex = 31;
             this.tbx_keep_pairing.TabStop = false;
             this.tbx_keep_pairing.Text = "tbx_keep_pairing";
