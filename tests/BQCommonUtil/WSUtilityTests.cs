@@ -13,10 +13,10 @@ namespace Tests.BQCommonUtilTests
     public class WSUtilityTests
     {
         /// <summary>
-        /// Answers one request on 127.0.0.1 with the given status, echoing method, query, the
-        /// X-Test header and the body.
+        /// Answers one request on 127.0.0.1 with the given status and body; without a body it echoes
+        /// method, query, the X-Test header and the request body.
         /// </summary>
-        private static JObject serve_once(HttpStatusCode status, out HttpListener listener)
+        internal static JObject serve_once(HttpStatusCode status, out HttpListener listener, string answer = null)
         {
             var probe = new TcpListener(IPAddress.Loopback, 0);
             probe.Start();
@@ -29,7 +29,7 @@ namespace Tests.BQCommonUtilTests
             {
                 var ctx = ((HttpListener)ctx_of).GetContext();
                 string body = new StreamReader(ctx.Request.InputStream).ReadToEnd();
-                var reply = Encoding.UTF8.GetBytes(ctx.Request.HttpMethod + "|" + ctx.Request.Url.Query + "|" + ctx.Request.Headers["X-Test"] + "|" + body);
+                var reply = Encoding.UTF8.GetBytes(answer ?? ctx.Request.HttpMethod + "|" + ctx.Request.Url.Query + "|" + ctx.Request.Headers["X-Test"] + "|" + body);
                 ctx.Response.StatusCode = (int)status;
                 ctx.Response.OutputStream.Write(reply, 0, reply.Length);
                 ctx.Response.Close();
