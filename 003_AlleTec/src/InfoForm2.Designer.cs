@@ -291,7 +291,7 @@ namespace AlleTec
             this.lnk_support_web.Size = new System.Drawing.Size(504, 24);
             this.lnk_support_web.TabIndex = 1;
             this.lnk_support_web.TabStop = true;
-            this.lnk_support_web.Text = "https://www.benq.com/";
+            this.lnk_support_web.Text = "https://www.example.com/support";
             this.lnk_support_web.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.lnk_support_web_LinkClicked);
             // 
             // tbx_support_platform

@@ -230,11 +230,13 @@ namespace AlleTec {
             _in_progress_form = new BTConnectionInProgressForm();
             _in_progress_form.Owner = this;
             _in_progress_form.ShowDialog(this);
+            _in_progress_form.Dispose();
 
             if (_is_pairing_succeeded) {
                 var confirm_form = new BTConfirmationForm();
                 confirm_form.Owner = this;
                 confirm_form.ShowDialog(this);
+                confirm_form.Dispose();
                 (Owner as SetupForm).set_refresh_device_status(true);
                 (Owner as SetupForm).start_refresh_device_status();
             }

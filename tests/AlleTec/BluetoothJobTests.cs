@@ -8,8 +8,8 @@ namespace Tests.AlleTecTests
 {
     public class BluetoothJobTests : TestHost
     {
-        private const string speaker = "treVolo U";
-        private const string connected_line = "74:2A:8A:10:20:30 classic 1 1 1 treVolo U";
+        private const string speaker = "AlleTec Speakerphone";
+        private const string connected_line = "74:2A:8A:10:20:30 classic 1 1 1 AlleTec Speakerphone";
 
         private static JObject run(string job_name, BQBTJobRunner runner = null)
         {
@@ -35,7 +35,7 @@ namespace Tests.AlleTecTests
         [Fact]
         public void pair_device_clears_a_stale_pairing_before_pairing_again()
         {
-            set_device_line(speaker, "74:2A:8A:10:20:30 classic 1 0 1 treVolo U");
+            set_device_line(speaker, "74:2A:8A:10:20:30 classic 1 0 1 AlleTec Speakerphone");
             Assert.False(CommonUtility.is_ret_json_failed(run("PairDevice")));
             Assert.Equal(connected_line, device_line(speaker));
         }
@@ -47,7 +47,7 @@ namespace Tests.AlleTecTests
             var ret = run("PairDevice");
             Assert.True(CommonUtility.is_ret_json_failed(ret));
             Assert.False(string.IsNullOrEmpty(ret["Error"].ToString()));
-            Assert.Equal("74:2A:8A:10:20:30 classic 0 0 1 treVolo U", device_line(speaker));
+            Assert.Equal("74:2A:8A:10:20:30 classic 0 0 1 AlleTec Speakerphone", device_line(speaker));
         }
 
         [Fact]
@@ -70,7 +70,7 @@ namespace Tests.AlleTecTests
 
             SharedStorage.set_data("Play_Mode", PlayMode.MusicMode);
             Assert.False(CommonUtility.is_ret_json_failed(run("SetMode")));
-            Assert.Equal("74:2A:8A:10:20:30 classic 1 1 0 treVolo U", device_line(speaker));
+            Assert.Equal("74:2A:8A:10:20:30 classic 1 1 0 AlleTec Speakerphone", device_line(speaker));
             run("CheckSystemState");
             Assert.Equal(PlayMode.MusicMode, BTSystemUtil.get_play_mode());
 
@@ -86,7 +86,7 @@ namespace Tests.AlleTecTests
             set_device_line(speaker, connected_line);
             run("CheckSystemState");
             Assert.False(CommonUtility.is_ret_json_failed(run("DisconnectDevice")));
-            Assert.Equal("74:2A:8A:10:20:30 classic 1 0 1 treVolo U", device_line(speaker));
+            Assert.Equal("74:2A:8A:10:20:30 classic 1 0 1 AlleTec Speakerphone", device_line(speaker));
 
             run("CheckSystemState");
             Assert.False(BTSystemUtil.is_device_connected());
@@ -100,7 +100,7 @@ namespace Tests.AlleTecTests
         {
             set_device_line("Keyboard K380", "60:AB:67:01:02:03 ble 1 0 0 Keyboard K380");
             Assert.False(CommonUtility.is_ret_json_failed(run("RemoveBLEPairInfo")));
-            Assert.Equal("74:2A:8A:10:20:31 ble 0 0 0 treVolo U LE", device_line("treVolo U LE"));
+            Assert.Equal("74:2A:8A:10:20:31 ble 0 0 0 AlleTec Speakerphone LE", device_line("AlleTec Speakerphone LE"));
             Assert.Equal("60:AB:67:01:02:03 ble 1 0 0 Keyboard K380", device_line("Keyboard K380"));
         }
 
