@@ -228,9 +228,10 @@ namespace BQCommonUtil
         {
             var model = "";
             var classString = "Win32_ComputerSystem";
-            var searcher = new ManagementObjectSearcher("select * from " + classString);
+            using var searcher = new ManagementObjectSearcher("select * from " + classString);
+            using var collection = searcher.Get();
 
-            foreach (var managementObject in searcher.Get())
+            foreach (var managementObject in collection)
             foreach (var property in managementObject.Properties)
                 if ("Model" == property.Name)
                 {

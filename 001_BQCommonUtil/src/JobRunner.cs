@@ -47,8 +47,8 @@ namespace BQCommonUtil
         }
 
         /// <summary>
-        /// The null check happens outside the lock, so a notifee removed at that moment can leave
-        /// the delegate null when it is invoked inside the lock.
+        /// The delegate is read again inside the lock, as a notifee may be removed after the first
+        /// null check.
         /// </summary>
         public virtual void broadcast_stop(object obj = null)
         {
@@ -58,7 +58,7 @@ namespace BQCommonUtil
             }
             lock(this._lock_object)
             {
-                this.send_stop_messag(obj);
+                this.send_stop_messag?.Invoke(obj);
             }
         }
 

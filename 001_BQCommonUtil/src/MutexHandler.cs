@@ -46,6 +46,7 @@ namespace BQCommonUtil
                 {
                     this._internal_mutex.ReleaseMutex();
                 }
+                this._internal_mutex.Dispose();
             }
 
             _disposed = true;

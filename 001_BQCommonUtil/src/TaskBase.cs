@@ -70,7 +70,7 @@ namespace BQCommonUtil
         public virtual JObject execute(JObject param = null)
         {
             var item_name = string.Empty;
-            this._ret_val = param;
+            this._ret_val = param ?? CommonUtility.init_result_json();
             try
             {
                 foreach (var f in this._config["work_run_list"].ToObject<List<string>>())

@@ -23,8 +23,8 @@ namespace BQCommonUtil
             // Redirects are not followed, so a 3xx response is treated as a failure.
             client.FollowRedirects = false;
             var request = new RestRequest(url_obj["route"].ToString(), Method.POST);
-            request.AddHeader("Accept", "application/json");
             request.Parameters.Clear();
+            request.AddHeader("Accept", "application/json");
             request.AddParameter("application/json", arg_obj.ToString(), ParameterType.RequestBody);
             IRestResponse response = client.Execute(request);
             var result = string.Empty;

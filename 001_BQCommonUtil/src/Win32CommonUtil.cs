@@ -9,10 +9,10 @@ namespace BQCommonUtil
     public class Win32CommonUtil
     {
         [DllImport("user32.dll", EntryPoint = "ShowCaret")]
-        public static extern long ShowCaret(IntPtr hwnd);
+        public static extern bool ShowCaret(IntPtr hwnd);
         
         [DllImport("user32.dll", EntryPoint = "HideCaret")]
-        public static extern long HideCaret(IntPtr hwnd);
+        public static extern bool HideCaret(IntPtr hwnd);
 
         [DllImport("Gdi32.dll")]
         public static extern IntPtr CreateRoundRectRgn(int nLeftRect, int nTopRect, int nRightRect, int nBottomRect, int nWidthEllipse, int nHeightEllipse);

@@ -86,11 +86,11 @@ namespace BQCommonUtil
                 }
                 // Each item replaces the result outright, so only the last item's output is
                 // returned.
-                this._ret_val = item.dw();
                 eLogger.Information(item.str_before_msg);
+                this._ret_val = item.dw();
                 if (CommonUtility.is_ret_json_failed(this._ret_val))
                 {
-                    this.eLogger.Error(item.str_before_msg + " with error msge:" + this._ret_val.ToString());
+                    this.eLogger.Error(item.str_failure_msg + " with error msge:" + this._ret_val.ToString());
                     break;
                 }
                 else

@@ -137,7 +137,7 @@ namespace LogService
 
             // Runs before the file is read, so a "path" value in the file replaces whatever is set
             // here.
-            if (_config_obj["path"] == null)
+            if (String.IsNullOrEmpty(_config_obj["path"]?.ToString()))
             {
                 _config_obj["path"] = inst_directory + "\\SLog\\";
             }
@@ -325,9 +325,8 @@ namespace LogService
 
             var outputTemplate = "{Timestamp:yyyy/MM/dd HH:mm:ss},{Level:u3},{Message:lj}{NewLine}{Exception}";
 
-            string log_folder = str_default_log_folder;
-            // With no folder given the folder is empty, so the path becomes "\\" plus the name, at
-            // the root of the current drive.
+            // With no folder given, the logs go to the log folder beside the program.
+            string log_folder = String.IsNullOrEmpty(str_default_log_folder) ? _get_program_directory() + "\\log" : str_default_log_folder;
             Directory.CreateDirectory(log_folder);
             // The roll time is inserted before the extension, between "_" and ".log".
             string str_log_file_path = log_folder + "\\" + log_file_name + "_.log";

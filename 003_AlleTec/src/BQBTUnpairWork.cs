@@ -58,6 +58,7 @@ namespace AlleTec
 
         public override JObject execute(JObject param = null)
         {
+            _ret_val = param;
             // Unlike the pairing-info step, a missing or non-integer status throws here rather
             // than defaulting.
             BTConnectionStatus device_status = (BTConnectionStatus)param["Data"]["device_status"].ToObject(typeof(int));
@@ -73,8 +74,7 @@ namespace AlleTec
             switch (device_status)
             {
                 case BTConnectionStatus.NotPaired:
-                    // NotPaired and Connected pass the input through unchanged, so _ret_val is
-                    // only set once the status is read.
+                    // NotPaired and Connected pass the input through unchanged.
                     _ret_val = param;
                     break;
                 case BTConnectionStatus.Paired:
@@ -85,7 +85,7 @@ namespace AlleTec
                     _ret_val = param;
                     break;
                 default:
-                    // Logged only; no failure reason is set and _ret_val keeps its previous value.
+                    // Logged only; no failure reason is set and the input passes through.
                     string strError = $"Invalide device status: {device_status} " +
                     $"in {GetType().Name}.";
                     eLogger.Error(strError);

@@ -76,6 +76,7 @@ namespace AlleTec
                     // This is meaningful only because the import sets SetLastError = true.
                     var err_code = Marshal.GetLastWin32Error();
                     this.eLogger.Error("Disconnect the device with the failure: {0} = 0x{0:X}.", err_code);
+                    CloseHandle(hRadio);
                     b_ret = false;
                 }
                 else

@@ -23,6 +23,7 @@ namespace AlleTec
                 ProgressBarRenderer.DrawHorizontalBar(e.Graphics, e.ClipRectangle);
             SolidBrush brush = new SolidBrush(this.ForeColor);
             e.Graphics.FillRectangle(brush, 0, 0, rec.Width, rec.Height);
+            brush.Dispose();
         }
     }
 }

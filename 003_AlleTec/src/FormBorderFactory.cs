@@ -18,6 +18,7 @@ namespace AlleTec
             // Keyed by form.Name like TitleBarFactory; a later registration replaces the entry
             // while the earlier helper's Paint handler stays attached.
             form_border_helper_dict[form.Name] = new FormBorderHelper(form, border_color);
+            form.Disposed += (sender, e) => form_border_helper_dict.Remove(form.Name);
         }
     }
 

@@ -21,6 +21,7 @@ namespace AlleTec
             // Keyed by form.Name like TitleBarFactory; a later registration replaces the entry
             // while the earlier mover's handlers stay attached.
             form_mover_dict[form.Name] = new FormMover(form, title_bar_height);
+            form.Disposed += (sender, e) => form_mover_dict.Remove(form.Name);
         }
     }
 

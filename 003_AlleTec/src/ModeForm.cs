@@ -13,7 +13,7 @@ namespace AlleTec
 
         private PlayMode _mode = PlayMode.Unknown;
 
-        private static AutoResetEvent _StoppedEvent;
+        private AutoResetEvent _StoppedEvent = new AutoResetEvent(false);
 
         private Dictionary<string, string> _control_txt_dict = new Dictionary<string, string>();
 
@@ -142,11 +142,17 @@ namespace AlleTec
 
         void _close_form()
         {
-            // Called from the wait thread, so the close is marshalled to the UI thread.
-            this.Invoke(new MethodInvoker(delegate ()
+            // Called from the wait thread, so the close is marshalled to the UI thread; a form that
+            // other code closed and disposed meanwhile is left as it is.
+            try
             {
-                this.Close();
-            }));
+                this.Invoke(new MethodInvoker(delegate ()
+                {
+                    this.Close();
+                }));
+            }
+            catch (ObjectDisposedException) { }
+            catch (InvalidOperationException) { }
         }
 
         public void stop()
@@ -159,11 +165,11 @@ namespace AlleTec
             ModeForm mode_form = obj as ModeForm;
 
             int timeout = 5000;
-            _StoppedEvent = new AutoResetEvent(false);
             // Waits up to five seconds, or less if stop() signals, then closes either way.
-            _StoppedEvent.WaitOne(timeout);
+            mode_form._StoppedEvent.WaitOne(timeout);
 
             mode_form._close_form();
+            mode_form._StoppedEvent.Dispose();
         }
 
         private void ModeForm_Shown(object sender, EventArgs e)

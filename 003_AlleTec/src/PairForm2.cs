@@ -156,6 +156,7 @@ namespace AlleTec {
         /// </summary>
         public void make_it_invisible() {
             _is_offscreen = true;
+            original_pos = this.Location;
             Point offscreen = new Point(-2000, -2000);
             this.Location = offscreen;
         }
@@ -368,6 +369,7 @@ namespace AlleTec {
             (Owner as SetupForm).set_refresh_device_status(false);
             this.setting_form = new SettingForm();
             this.setting_form.ShowDialog(this);
+            this.setting_form.Dispose();
             (Owner as SetupForm).set_refresh_device_status(true);
             if ((Owner as SetupForm).is_device_status_refresh_required()) {
                 (Owner as SetupForm).start_refresh_device_status();
@@ -393,6 +395,7 @@ namespace AlleTec {
 
             this.info_form = new InfoForm2();
             this.info_form.ShowDialog(this);
+            this.info_form.Dispose();
 
             (Owner as SetupForm).set_refresh_device_status(true);
             if ((Owner as SetupForm).is_device_status_refresh_required()) {

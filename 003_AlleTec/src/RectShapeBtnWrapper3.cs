@@ -216,7 +216,7 @@ namespace AlleTec
             // release outside returns to Default.
             if (_state == ControlState.Clicked && _state != ControlState.Disabled)
             {
-                var btn_region = new Region(_btn.Bounds);
+                using var btn_region = new Region(_btn.Bounds);
                 if (btn_region.IsVisible(pt))
                 {
                     _state = ControlState.Hovered;
@@ -251,14 +251,14 @@ namespace AlleTec
             }
             if (_state != ControlState.Clicked && _state != ControlState.Disabled)
             {
-                // The colours are applied while _state still holds its old value, so icons are
-                // looked up for the state before Clicked.
+                // The state is set before the colours so that _set_control_color picks the Clicked
+                // icons.
+                _state = ControlState.Clicked;
                 var control_color = GUICommonUtility.get_btn_color(btn_type, "Clicked_Background_Color");
                 var text_color = GUICommonUtility.get_btn_color(btn_type, "Clicked_Text_Color");
                 _set_control_color(control_color, text_color);
                 _btn.BackColor = control_color;
                 _btn.BorderColor = control_color;
-                _state = ControlState.Clicked;
             }
        
         }

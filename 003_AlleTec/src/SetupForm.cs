@@ -1,4 +1,5 @@
 using BQCommonUtil;
+using Newtonsoft.Json.Linq;
 using Serilog.Core;
 using System;
 using System.Collections.Generic;
@@ -68,22 +69,22 @@ namespace AlleTec
         /// Run specified job, block mode.
         /// </summary>
         /// <param name="name"></param>
-        private void _run_job(string name, bool is_ui_set = false)
+        private JObject _run_job(string name, bool is_ui_set = false)
         {
             // A new runner is made on each call and kept in _job_runner. Jobs started on
-            // work_thread also pass through here, so _job_runner.ret_val belongs to whichever
-            // job assigned the field last.
-            _job_runner = new BQBTJobRunner();
-            _job_runner.job_name = name;
+            // work_thread also pass through here and replace the field, so each call works on
+            // its own runner and returns its own job's result.
+            var job_runner = _job_runner = new BQBTJobRunner();
+            job_runner.job_name = name;
 
             if (is_ui_set)
             {
                 // Only the worker-thread path gives the runner this form. Jobs run directly from
                 // the UI thread get no UI callback.
-                _job_runner.set_ui(this);
+                job_runner.set_ui(this);
             }
 
-            _job_runner.run();
+            return job_runner.run();
         }
 
         public void set_refresh_device_status(bool is_enabled = true)
@@ -618,11 +619,11 @@ namespace AlleTec
         private void _handle_set_mode_event()
         {
             DataUtil.send_mode_event(_play_mode);
-            _run_job("SetMode");
+            var ret = _run_job("SetMode");
 
             // The menu and ModeForm update only on success. On failure, _play_mode and the stored
             // Play_Mode keep the requested value.
-            if (CommonUtility.is_ret_json_failed(_job_runner.ret_val) == false)
+            if (CommonUtility.is_ret_json_failed(ret) == false)
             {
                 // This call reads the play mode from the system again, replacing the value set by
                 // the click handler.

@@ -217,8 +217,7 @@ namespace AlleTec {
             _black_panel = new ExtendedPanel( this , "black_panel");
             _associate_ctrl_as_btn();
 
-            // Captured once here in the constructor; make_it_visible returns the form to this
-            // point.
+            // Taken again by make_it_invisible; make_it_visible returns the form to this point.
             original_pos = this.Location;
             FormMoverFactory.register_mover( this, _title_bar_height);
             FormBorderFactory.register_round_border_helper(
@@ -241,6 +240,7 @@ namespace AlleTec {
         /// being closed.
         /// </summary>
         public void make_it_invisible() {
+            original_pos = this.Location;
             Point offscreen = new Point(-2000, -2000);
             this.Location = offscreen;
         }
@@ -399,6 +399,7 @@ namespace AlleTec {
             (Owner as SetupForm).set_refresh_device_status(false);
             this.setting_form = new SettingForm();
             this.setting_form.ShowDialog(this);
+            this.setting_form.Dispose();
             (Owner as SetupForm).set_refresh_device_status(true);
             if ( (Owner as SetupForm).is_device_status_refresh_required()) {
                 (Owner as SetupForm).start_refresh_device_status();
@@ -428,6 +429,7 @@ namespace AlleTec {
 
             this.info_form = new InfoForm2();
             this.info_form.ShowDialog(this);
+            this.info_form.Dispose();
 
             (Owner as SetupForm).set_refresh_device_status(true);
             if ((Owner as SetupForm).is_device_status_refresh_required()) {

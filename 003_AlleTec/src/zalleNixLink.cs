@@ -16,6 +16,8 @@ namespace AlleTec
             // form again, replaces the entry; the earlier helper's Paint handler stays attached,
             // so both strips keep painting.
             title_bar_helper_dict[form.Name] = titleBarHelper;
+            // The entry goes with its form, so a disposed form is not kept alive here.
+            form.Disposed += (sender, e) => title_bar_helper_dict.Remove(form.Name);
         }
     }
 

@@ -30,7 +30,7 @@ namespace System.Management
         }
     }
 
-    public class ManagementObjectCollection : IEnumerable<ManagementObject>
+    public class ManagementObjectCollection : IEnumerable<ManagementObject>, IDisposable
     {
         private readonly List<ManagementObject> _objects;
 
@@ -48,9 +48,14 @@ namespace System.Management
         {
             return _objects.GetEnumerator();
         }
+
+        // Holds no WMI handle here, so there is nothing to release.
+        public void Dispose()
+        {
+        }
     }
 
-    public class ManagementObjectSearcher
+    public class ManagementObjectSearcher : IDisposable
     {
         private readonly string _query;
 
@@ -68,6 +73,10 @@ namespace System.Management
             }
             var properties = new List<PropertyData> { new PropertyData("Model", HostState.read_value("computer_model")) };
             return new ManagementObjectCollection(new List<ManagementObject> { new ManagementObject(properties) });
+        }
+
+        public void Dispose()
+        {
         }
     }
 }

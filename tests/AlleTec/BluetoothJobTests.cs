@@ -1,4 +1,6 @@
+using System;
 using System.Threading;
+using System.Windows.Forms;
 using AlleTec;
 using BQCommonUtil;
 using Newtonsoft.Json.Linq;
@@ -36,8 +38,10 @@ namespace Tests.AlleTecTests
         public void pair_device_clears_a_stale_pairing_before_pairing_again()
         {
             set_device_line(speaker, "74:2A:8A:10:20:30 classic 1 0 1 AlleTec Speakerphone");
-            Assert.False(CommonUtility.is_ret_json_failed(run("PairDevice")));
+            var ret = run("PairDevice");
+            Assert.False(CommonUtility.is_ret_json_failed(ret));
             Assert.Equal(connected_line, device_line(speaker));
+            Assert.Equal("BQBTPairingTask", ret["Data"]["task_name"].ToString());
         }
 
         [Fact]
@@ -78,6 +82,40 @@ namespace Tests.AlleTecTests
             Assert.False(CommonUtility.is_ret_json_failed(run("SetMode")));
             run("CheckSystemState");
             Assert.Equal(PlayMode.MeetingMode, BTSystemUtil.get_play_mode());
+        }
+
+        private static void pump_until(Func<bool> done)
+        {
+            for (int i = 0; i < 100 && !done(); i++)
+            {
+                Application.DoEvents();
+                Thread.Sleep(20);
+            }
+        }
+
+        [Fact]
+        public void each_mode_form_closes_on_its_own_stop_and_one_closed_by_other_code_is_left_alone()
+        {
+            LocalizationManager.init("AlleTec.LocalizationStrings", typeof(SetupForm).Assembly);
+            var first = new ModeForm(PlayMode.MeetingMode);
+            var second = new ModeForm(PlayMode.MusicMode);
+            first.Show();
+            second.Show();
+            pump_until(() => false);
+
+            first.stop();
+            pump_until(() => first.IsDisposed);
+            Assert.True(first.IsDisposed);
+            Assert.False(second.IsDisposed);
+
+            object unhandled = null;
+            UnhandledExceptionEventHandler watch = (sender, e) => unhandled = e.ExceptionObject;
+            AppDomain.CurrentDomain.UnhandledException += watch;
+            second.Close();
+            second.stop();
+            pump_until(() => unhandled != null);
+            AppDomain.CurrentDomain.UnhandledException -= watch;
+            Assert.Null(unhandled);
         }
 
         [Fact]

@@ -30,9 +30,12 @@ namespace Tests.AlleTecTests
         {
             var rect = new RectangleShape { Name = "rect_btn", Location = new Point(20, 20), Size = new Size(100, 30), CornerRadius = 10 };
             var label = new TextBox { Name = "tbx_btn", Location = new Point(30, 25) };
+            var icon = new PictureBox { Name = "pbx_btn", Location = new Point(90, 25) };
+            var icons = new Dictionary<ControlState, Bitmap> { [ControlState.Default] = new Bitmap(1, 1), [ControlState.Clicked] = new Bitmap(1, 1) };
             var container = new ShapeContainer { Size = new Size(200, 100) };
             container.Shapes.AddRange(new Shape[] { rect });
-            var button = new RectShapeBtnWrapper3(rect, new List<Control> { label }, BtnType.Primary, null);
+            var button = new RectShapeBtnWrapper3(rect, new List<Control> { label, icon }, BtnType.Primary,
+                new Dictionary<string, Dictionary<ControlState, Bitmap>> { ["pbx_btn"] = icons });
             Point? clicked_at = null;
             button.mouse_click_handler = (sender, e) => clicked_at = e.Location;
 
@@ -40,6 +43,7 @@ namespace Tests.AlleTecTests
             mouse(container, "MouseDown", 50, 30);
             Assert.Equal(color("Clicked_Background_Color"), rect.BackColor);
             Assert.Equal(color("Clicked_Background_Color"), label.BackColor);
+            Assert.Same(icons[ControlState.Clicked], icon.Image);
             mouse(container, "MouseUp", 50, 30);
             Assert.Equal(color("Hovered_Background_Color"), rect.BackColor);
             Assert.Equal(new Point(30, 10), clicked_at);

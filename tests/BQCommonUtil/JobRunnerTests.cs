@@ -2,7 +2,11 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Threading;
 using BQCommonUtil;
+using LogService;
 using Newtonsoft.Json.Linq;
+using Serilog;
+using Serilog.Core;
+using Serilog.Events;
 using Xunit;
 
 namespace Tests.BQCommonUtilTests
@@ -150,6 +154,46 @@ namespace Tests.BQCommonUtilTests
             Assert.Equal("failed on purpose", ret["Error"].ToString());
             Assert.Equal(new[] { "a1", "fail" }, trace(ret));
             Assert.Equal("t_fail", ret["Data"]["task_name"].ToString());
+        }
+
+        [Fact]
+        public void a_task_run_without_a_result_starts_a_fresh_one()
+        {
+            var task = new TestTask();
+            task.init((JObject)config["task"]["t1"]);
+            var ret = task.execute();
+
+            Assert.Equal("Success", ret["Result"].ToString());
+            Assert.Equal(new[] { "a1", "a2" }, trace(ret));
+        }
+
+        private class LineSink : List<string>, ILogEventSink
+        {
+            public void Emit(LogEvent log_event) => Add(log_event.RenderMessage());
+        }
+
+        [Fact]
+        public void a_work_logs_an_item_s_before_message_before_it_runs_and_its_failure_message_after()
+        {
+            var lines = new LineSink();
+            var logger = LogManager.elogger;
+            LogManager.elogger = new LoggerConfiguration().WriteTo.Sink(lines).CreateLogger();
+            try
+            {
+                var work = new WorkBase();
+                work._work_item_list = new List<WorkItem>
+                {
+                    new WorkItem(() => { lines.Add("step"); return CommonUtility.init_result_json(); }, "before", "success", "failure"),
+                };
+                work.execute();
+            }
+            finally
+            {
+                LogManager.elogger = logger;
+            }
+
+            Assert.Equal(new[] { "before", "step" }, lines.Take(2));
+            Assert.StartsWith("failure with error msge:", lines[2]);
         }
 
         [Fact]

@@ -14,7 +14,7 @@ namespace Tests.BQCommonUtilTests
     {
         /// <summary>
         /// Answers one request on 127.0.0.1 with the given status and body; without a body it echoes
-        /// method, query, the X-Test header and the request body.
+        /// method, query, the X-Test header (the Accept header when there is none) and the request body.
         /// </summary>
         internal static JObject serve_once(HttpStatusCode status, out HttpListener listener, string answer = null)
         {
@@ -29,7 +29,7 @@ namespace Tests.BQCommonUtilTests
             {
                 var ctx = ((HttpListener)ctx_of).GetContext();
                 string body = new StreamReader(ctx.Request.InputStream).ReadToEnd();
-                var reply = Encoding.UTF8.GetBytes(answer ?? ctx.Request.HttpMethod + "|" + ctx.Request.Url.Query + "|" + ctx.Request.Headers["X-Test"] + "|" + body);
+                var reply = Encoding.UTF8.GetBytes(answer ?? ctx.Request.HttpMethod + "|" + ctx.Request.Url.Query + "|" + (ctx.Request.Headers["X-Test"] ?? ctx.Request.Headers["Accept"]) + "|" + body);
                 ctx.Response.StatusCode = (int)status;
                 ctx.Response.OutputStream.Write(reply, 0, reply.Length);
                 ctx.Response.Close();
@@ -53,7 +53,7 @@ namespace Tests.BQCommonUtilTests
             var url = serve_once(HttpStatusCode.OK, out var listener);
             var ret = WSUtility.send_post_request(url, new JObject { ["e_a"] = "nb_mode" });
             listener.Stop();
-            Assert.StartsWith("POST||", ret);
+            Assert.StartsWith("POST||application/json|", ret);
             Assert.Equal("nb_mode", JObject.Parse(ret.Split('|')[3])["e_a"].ToString());
         }
 

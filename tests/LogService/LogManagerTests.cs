@@ -12,9 +12,16 @@ namespace Tests.LogServiceTests
             return Path.Combine(Path.GetTempPath(), "logtest_" + Guid.NewGuid().ToString("N"));
         }
 
-        private static string read_all(string folder)
+        private static string read_all(string folder, string pattern = "*")
         {
-            return string.Concat(Directory.GetFiles(folder).Select(File.ReadAllText));
+            return string.Concat(Directory.GetFiles(folder, pattern).Select(File.ReadAllText));
+        }
+
+        private static string beside_the_program(string name)
+        {
+            var folder = Path.Combine(Path.GetDirectoryName(typeof(LogProbe).Assembly.Location), name);
+            if (Directory.Exists(folder)) Directory.Delete(folder, true);
+            return folder;
         }
 
         [Fact]
@@ -26,6 +33,10 @@ namespace Tests.LogServiceTests
             Assert.Contains("INF,information line", text);
             Assert.DoesNotContain("debug line", text);
             Assert.StartsWith("prog_", Path.GetFileName(Directory.GetFiles(folder).Single()));
+
+            folder = beside_the_program("log");
+            Assert.Equal(0, LogProbe.run("log_init", "information"));
+            Assert.Contains("INF,information line", read_all(folder, "prog_*"));
         }
 
         [Fact]
@@ -49,13 +60,17 @@ namespace Tests.LogServiceTests
             Assert.StartsWith("unit_", Path.GetFileName(Directory.GetFiles(folder).Single()));
             Assert.Contains("error line", read_all(folder));
             Assert.DoesNotContain("warning line", read_all(folder));
+
+            folder = beside_the_program("SLog");
+            File.WriteAllText(config, "{\"file_name_prefix\":\"unit\",\"level\":\"Error\",\"flush_interval\":1}");
+            Assert.Equal(0, LogProbe.run("log_init_3", config));
+            Assert.Contains("error line", read_all(folder, "unit_*"));
         }
 
         [Fact]
         public void local_log_init_writes_beside_the_program()
         {
-            var folder = Path.Combine(Path.GetDirectoryName(typeof(LogProbe).Assembly.Location), "log");
-            if (Directory.Exists(folder)) Directory.Delete(folder, true);
+            var folder = beside_the_program("log");
             Assert.Equal(0, LogProbe.run("local_log_init", "verbose"));
             Assert.Contains("VRB,verbose line", read_all(folder));
         }

@@ -14,7 +14,7 @@ namespace Tests.LogServiceTests
             switch (args[0])
             {
                 case "log_init":
-                    LogManager.log_init(args[1], args[2], "prog");
+                    LogManager.log_init(args[1], args.Length > 2 ? args[2] : null, "prog");
                     write_levels(LogManager.elogger);
                     LogManager.log_close();
                     break;
